@@ -1,0 +1,21 @@
+namespace DBX_to_PST
+{
+    /// <summary>
+    /// One message record with header fields, body and extra data, all kept as text. Only Incr and
+    /// SNo are held as numbers.
+    /// </summary>
+    public class InBoxJournalClass
+    {
+        public string FolderType { get; set; }
+        public int Incr { get; set; }
+        public int SNo { get; set; }
+        public string To { get; set; }
+        public string From { get; set; }
+        public string Subject { get; set; }
+        public string GUID { get; set; }
+        public string Body { get; set; }
+        public string Header { get; set; }
+        public string Additional { get; set; }
+        public string DDate { get; set; }
+    }
+}
