@@ -284,6 +284,7 @@ namespace DBX_to_PST
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Export Options";
             this.Load += new System.EventHandler(this.ConvertForm_Load);
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.grpOtherOptions.ResumeLayout(false);
