@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 
 namespace DBXToPSTConvertor
 {
@@ -27,13 +28,9 @@ namespace DBXToPSTConvertor
             DBXReader = new BinaryReader(DBXStream);
             MessageInfos.Clear();
 
-            byte[] header = DBXReader.ReadBytes(Signature.Length);
-            for (int b = 0; b < Signature.Length; b++)
+            if (!DBXReader.ReadBytes(Signature.Length).SequenceEqual(Signature))
             {
-                if (header.Length < Signature.Length || header[b] != Signature[b])
-                {
-                    return 0;
-                }
+                return 0;
             }
 
             int root = ReadInt(0xE4);
