@@ -1,5 +1,5 @@
 // Stand-in for Aspose.Email's MapiMessage (the commercial library is not used here): it keeps
-// the MailMessage it was made from, and its subject.
+// the MailMessage it was made from, and reads its subject from it.
 using Aspose.Email.Mail;
 
 namespace Aspose.Email.Outlook
@@ -8,11 +8,14 @@ namespace Aspose.Email.Outlook
     {
         internal MailMessage Message;
 
-        public string Subject { get; private set; }
+        public string Subject
+        {
+            get { return Message.Mime.Subject; }
+        }
 
         public static MapiMessage FromMailMessage(MailMessage message)
         {
-            return new MapiMessage { Message = message, Subject = message.Mime.Subject };
+            return new MapiMessage { Message = message };
         }
     }
 }
