@@ -23,6 +23,7 @@ namespace DBX_to_PST
         private string FOutputLocation = string.Empty;
         private string PSTType = "New";
         private string OutputFileType = "msg";
+        private Thread objThread = null;
 
         /// <summary>
         /// Reads Config.txt from the working directory and hands the decoded bytes to Aspose.Email
@@ -161,14 +162,16 @@ namespace DBX_to_PST
 
         /// <summary>
         /// Runs on a worker thread. It writes the messages as single files into the FOutputLocation
-        /// folder, with the extension taken from OutputFileType. A failure on one message skips
-        /// only that message; a failure in Parse ends the run without a message to the user.
+        /// folder, as it was when the run started, with the extension taken from OutputFileType. A
+        /// failure on one message skips only that message; a failure in Parse ends the run without
+        /// a message to the user.
         /// </summary>
         private void GenerateMSG()
         {
             try
             {
                 int FolderCount = 0;
+                string Target = FOutputLocation;
                 using (DBXToPSTConvertor.DBX objDBX = new DBXToPSTConvertor.DBX())
                 {
                     try
@@ -220,15 +223,19 @@ namespace DBX_to_PST
                                             OutputFile = (index + 1) + OutputFileType;
                                         }
 
-                                        // Every format other than ".msg", including ".emlx", is
-                                        // saved with the EML save options.
+                                        // ".msg" and ".emlx" have their own save options; every
+                                        // other format is saved with the EML save options.
                                         if (OutputFileType == ".msg")
                                         {
-                                            message.Save(FOutputLocation + "\\" + OutputFile, Aspose.Email.Mail.SaveOptions.DefaultMsg);
+                                            message.Save(Target + "\\" + OutputFile, Aspose.Email.Mail.SaveOptions.DefaultMsg);
+                                        }
+                                        else if (OutputFileType == ".emlx")
+                                        {
+                                            message.Save(Target + "\\" + OutputFile, Aspose.Email.Mail.SaveOptions.DefaultEmlx);
                                         }
                                         else
                                         {
-                                            message.Save(FOutputLocation + "\\" + OutputFile, Aspose.Email.Mail.SaveOptions.DefaultEml);
+                                            message.Save(Target + "\\" + OutputFile, Aspose.Email.Mail.SaveOptions.DefaultEml);
                                         }
 
                                         // FolderCount is incremented first and the new value is
@@ -261,7 +268,8 @@ namespace DBX_to_PST
 
         /// <summary>
         /// Stores the chosen format in fields that the worker thread reads, then starts one
-        /// background thread. If no export type is checked, objThread stays null and Start throws.
+        /// background thread, unless the one started before is still running. If no export type
+        /// is checked, objThread stays null and Start throws.
         /// </summary>
         private void btnConvertNow_Click(object sender, EventArgs e)
         {
@@ -269,11 +277,11 @@ namespace DBX_to_PST
             {
                 MessageBox.Show("Please select output location.");
             }
-            else
+            else if (objThread == null || objThread.IsAlive == false)
             {
                 // This text is replaced by the first MessageStatus call from the worker.
                 lblTotalMails.Text = "Processing...Please wait...";
-                Thread objThread = null;
+                objThread = null;
 
                 if (rdMSG.Checked == true || rdEML.Checked == true || rdEMLx.Checked == true)
                 {
@@ -348,7 +356,7 @@ namespace DBX_to_PST
                 try
                 {
                     // A new file uses the Unicode PST format. If opening or creating fails, the
-                    // method returns without any message to the user.
+                    // status label says so and the method returns.
                     if (PSTType == "New")
                         personalStorage = Aspose.Email.Outlook.Pst.PersonalStorage.Create(Target, Aspose.Email.Outlook.Pst.FileFormatVersion.Unicode);
                     else
@@ -356,6 +364,7 @@ namespace DBX_to_PST
                 }
                 catch
                 {
+                    ErrorStatus("Could not create or open the PST file.");
                     return;
                 }
 
@@ -426,7 +435,8 @@ namespace DBX_to_PST
 
         /// <summary>
         /// Writes every converted message into one mbox file at FOutputLocation using the mboxrd
-        /// variant. The writer is disposed only on the normal path.
+        /// variant. The writer is disposed only on the normal path. If the file cannot be created
+        /// or written, the status label says so.
         /// </summary>
         private void CreateMBOX()
         {
@@ -482,6 +492,7 @@ namespace DBX_to_PST
             }
             catch
             {
+                ErrorStatus("Could not write the mbox file.");
             }
         }
 
@@ -519,6 +530,21 @@ namespace DBX_to_PST
                     }
                     progressBar1.Value = Total;
                 }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// Safe to call from any thread, like MessageStatus: it shows a failure in the status label
+        /// in place of the processing text.
+        /// </summary>
+        private void ErrorStatus(string Text)
+        {
+            try
+            {
+                this.Invoke(new MethodInvoker(delegate { lblTotalMails.Text = Text; }));
             }
             catch
             {

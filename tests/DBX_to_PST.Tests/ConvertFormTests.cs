@@ -49,34 +49,23 @@ namespace DBX_to_PST.Tests
 
         private static void ConvertNow(ConvertForm form)
         {
-            Field<Button>(form, "btnConvertNow").PerformClick();
-            Label label = Field<Label>(form, "lblTotalMails");
-            string location = Field<string>(form, "FOutputLocation");
-            Stopwatch watch = Stopwatch.StartNew();
-            while (label.Text != "Total Messages Processed:- 10" || !Closed(location))
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "The conversion did not end: " + label.Text);
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+            Assert.Equal("Total Messages Processed:- 10", ConvertNowStatus(form));
             Assert.Equal(10, Field<ProgressBar>(form, "progressBar1").Value);
         }
 
-        // A file output is complete once the worker has closed it.
-        private static bool Closed(string location)
+        // Clicks Convert Now and pumps the form's messages until the worker thread has ended.
+        private static string ConvertNowStatus(ConvertForm form)
         {
-            try
+            Field<Button>(form, "btnConvertNow").PerformClick();
+            Thread worker = Field<Thread>(form, "objThread");
+            Stopwatch watch = Stopwatch.StartNew();
+            while (worker.IsAlive)
             {
-                if (File.Exists(location))
-                {
-                    new FileStream(location, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
-                }
-                return true;
+                Assert.True(watch.Elapsed < TimeSpan.FromMinutes(1), "The conversion did not end.");
+                Application.DoEvents();
+                Thread.Sleep(10);
             }
-            catch (IOException)
-            {
-                return false;
-            }
+            return Field<Label>(form, "lblTotalMails").Text;
         }
 
         private static string NewFolder()
@@ -152,7 +141,18 @@ namespace DBX_to_PST.Tests
             Assert.Equal(Names.Select(name => name + extension).OrderBy(name => name), FileNames(folder));
             for (int index = 0; index < 10; index++)
             {
-                Assert.Equal(File.ReadAllText(Path.Combine("data", (index + 1).ToString("00") + ".eml")), File.ReadAllText(Path.Combine(folder, Names[index] + extension)));
+                string eml = File.ReadAllText(Path.Combine("data", (index + 1).ToString("00") + ".eml"));
+                string text = File.ReadAllText(Path.Combine(folder, Names[index] + extension));
+                if (extension == ".emlx")
+                {
+                    // The message's length in bytes, the message with LF line ends, then a plist.
+                    int start = text.IndexOf('\n') + 1;
+                    eml = eml.Replace("\r\n", "\n");
+                    Assert.Equal(eml.Length.ToString(), text.Substring(0, start - 1));
+                    Assert.StartsWith("<?xml", text.Substring(start + eml.Length));
+                    text = text.Substring(start, eml.Length);
+                }
+                Assert.Equal(eml, text);
             }
         }
 
@@ -172,6 +172,17 @@ namespace DBX_to_PST.Tests
             string[] messages = PSTMessages(pst);
             Assert.Equal(20, messages.Length);
             Assert.Equal(2, messages.Count(text => text.Contains("Subject: Lunch/Friday")));
+        }
+
+        [Fact]
+        public void ExistingPSTThatCannotBeOpenedShowsTheFailure()
+        {
+            using (ConvertForm form = Start())
+            {
+                Choose(form, "rdPST", Path.GetFullPath(Path.Combine("data", "01.eml")));
+                Field<RadioButton>(form, "rdExistingPST").PerformClick();
+                Assert.StartsWith("Could not create or open the PST file.", ConvertNowStatus(form));
+            }
         }
 
         private static string[] PSTMessages(string pst)
@@ -198,6 +209,16 @@ namespace DBX_to_PST.Tests
             Assert.Contains("\n>From here", text);
             Assert.Contains("\n>>From there", text);
             Assert.DoesNotContain("Message 11", text);
+        }
+
+        [Fact]
+        public void MBoxThatCannotBeCreatedShowsTheFailure()
+        {
+            using (ConvertForm form = Start())
+            {
+                Choose(form, "rdMBoxSingle", Path.Combine(NewFolder(), "missing", "out.mbox"));
+                Assert.StartsWith("Could not write the mbox file.", ConvertNowStatus(form));
+            }
         }
     }
 }
