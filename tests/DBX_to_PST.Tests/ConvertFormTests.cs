@@ -177,9 +177,11 @@ namespace DBX_to_PST.Tests
         [Fact]
         public void ExistingPSTThatCannotBeOpenedShowsTheFailure()
         {
+            string pst = Path.Combine(NewFolder(), "not a pst.pst");
+            File.WriteAllText(pst, "not a PST file");
             using (ConvertForm form = Start())
             {
-                Choose(form, "rdPST", Path.GetFullPath(Path.Combine("data", "01.eml")));
+                Choose(form, "rdPST", pst);
                 Field<RadioButton>(form, "rdExistingPST").PerformClick();
                 Assert.StartsWith("Could not create or open the PST file.", ConvertNowStatus(form));
             }
