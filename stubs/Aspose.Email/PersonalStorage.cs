@@ -19,9 +19,18 @@ namespace Aspose.Email.Outlook.Pst
 
         public FolderInfo RootFolder { get; private set; }
 
+        // A file that is not such an archive is closed again before the failure is passed on.
         private PersonalStorage(FileStream stream)
         {
-            Archive = new ZipArchive(stream, ZipArchiveMode.Update);
+            try
+            {
+                Archive = new ZipArchive(stream, ZipArchiveMode.Update);
+            }
+            catch
+            {
+                stream.Dispose();
+                throw;
+            }
             RootFolder = new FolderInfo(Archive, string.Empty);
         }
 
