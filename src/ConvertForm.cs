@@ -594,11 +594,10 @@ namespace DBX_to_PST
         {
             try
             {
-                string myregex = new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars());
-                string mychars = myregex;
-                for (int ia = 0; ia < mychars.Length; ia++)
+                string invalidChars = new string(Path.GetInvalidFileNameChars()) + new string(Path.GetInvalidPathChars());
+                for (int ia = 0; ia < invalidChars.Length; ia++)
                 {
-                    filename = filename.Replace(mychars[ia].ToString(), "");
+                    filename = filename.Replace(invalidChars[ia].ToString(), "");
                 }
                 return filename + "_" + incr.ToString() + OutputFileType;
             }
