@@ -170,7 +170,7 @@ namespace DBX_to_PST
         {
             try
             {
-                int FolderCount = 0;
+                int MessageCount = 0;
                 string Target = FOutputLocation;
                 using (DBXToPSTConvertor.DBX objDBX = new DBXToPSTConvertor.DBX())
                 {
@@ -238,9 +238,9 @@ namespace DBX_to_PST
                                             message.Save(Target + "\\" + OutputFile, Aspose.Email.Mail.SaveOptions.DefaultEml);
                                         }
 
-                                        // FolderCount is incremented first and the new value is
+                                        // MessageCount is incremented first and the new value is
                                         // reported, so the first message reports 1.
-                                        MessageStatus(FolderCount = FolderCount + 1);
+                                        MessageStatus(MessageCount = MessageCount + 1);
                                         try
                                         {
                                             System.IO.File.Delete(filename);
@@ -349,7 +349,7 @@ namespace DBX_to_PST
                 arrFolders.Add("Sent Items");
                 arrFolders.Add("Contacts");
 
-                int FolderCount = 0;
+                int MessageCount = 0;
 
                 string Target = FOutputLocation;
                 Aspose.Email.Outlook.Pst.PersonalStorage personalStorage;
@@ -403,7 +403,7 @@ namespace DBX_to_PST
                                         Aspose.Email.Mail.MailMessage message = Aspose.Email.Mail.MailMessage.Load(filename, new Aspose.Email.Mail.EmlLoadOptions());
                                         MapiMessage objMapiMessage = MapiMessage.FromMailMessage(message);
                                         inboxFolder.AddMessage(objMapiMessage);
-                                        MessageStatus(FolderCount = FolderCount + 1);
+                                        MessageStatus(MessageCount = MessageCount + 1);
                                         try
                                         {
                                             System.IO.File.Delete(filename);
@@ -445,7 +445,7 @@ namespace DBX_to_PST
 
                 MboxStorageWriter objMboxStorageWriter = new MboxrdStorageWriter(FOutputLocation, false);
 
-                int FolderCount = 0;
+                int MessageCount = 0;
                 using (DBXToPSTConvertor.DBX objDBX = new DBXToPSTConvertor.DBX())
                 {
                     try
@@ -468,7 +468,7 @@ namespace DBX_to_PST
 
                                         Aspose.Email.Mail.MailMessage message = Aspose.Email.Mail.MailMessage.Load(filename, new Aspose.Email.Mail.EmlLoadOptions());
                                         objMboxStorageWriter.WriteMessage(message);
-                                        MessageStatus(FolderCount = FolderCount + 1);
+                                        MessageStatus(MessageCount = MessageCount + 1);
                                         try
                                         {
                                             System.IO.File.Delete(filename);
