@@ -140,7 +140,7 @@ namespace DBX_to_PST
             this.rdEMLx.TabIndex = 10;
             this.rdEMLx.Text = "EMLx File Format (*.emlx)";
             this.rdEMLx.UseVisualStyleBackColor = false;
-            this.rdEMLx.Click += new System.EventHandler(this.rdMSG_Click_1);
+            this.rdEMLx.Click += new System.EventHandler(this.rdMSG_Click);
             // 
             // rdEML
             // 
@@ -152,7 +152,7 @@ namespace DBX_to_PST
             this.rdEML.TabIndex = 9;
             this.rdEML.Text = "EML File Format (*.eml)";
             this.rdEML.UseVisualStyleBackColor = false;
-            this.rdEML.Click += new System.EventHandler(this.rdMSG_Click_1);
+            this.rdEML.Click += new System.EventHandler(this.rdMSG_Click);
             // 
             // rdPST
             // 
@@ -166,7 +166,7 @@ namespace DBX_to_PST
             this.rdPST.TabStop = true;
             this.rdPST.Text = "Convert to PST (*.pst)";
             this.rdPST.UseVisualStyleBackColor = false;
-            this.rdPST.Click += new System.EventHandler(this.rdPST_Click_2);
+            this.rdPST.Click += new System.EventHandler(this.rdPST_Click);
             // 
             // rdMSG
             // 
@@ -178,7 +178,7 @@ namespace DBX_to_PST
             this.rdMSG.TabIndex = 4;
             this.rdMSG.Text = "MSG File Format (*.msg)";
             this.rdMSG.UseVisualStyleBackColor = false;
-            this.rdMSG.Click += new System.EventHandler(this.rdMSG_Click_1);
+            this.rdMSG.Click += new System.EventHandler(this.rdMSG_Click);
             // 
             // rdMBoxSingle
             // 
@@ -190,7 +190,7 @@ namespace DBX_to_PST
             this.rdMBoxSingle.TabIndex = 2;
             this.rdMBoxSingle.Text = "MBox File (*.mbox)";
             this.rdMBoxSingle.UseVisualStyleBackColor = false;
-            this.rdMBoxSingle.Click += new System.EventHandler(this.rdMSG_Click_1);
+            this.rdMBoxSingle.Click += new System.EventHandler(this.rdMSG_Click);
             // 
             // lblTotalMails
             // 

@@ -555,7 +555,7 @@ namespace DBX_to_PST
         /// Switching to PST enables the new/existing choice and clears the location, because a
         /// folder path chosen for another format is not valid here.
         /// </summary>
-        private void rdPST_Click_2(object sender, EventArgs e)
+        private void rdPST_Click(object sender, EventArgs e)
         {
             try
             {
@@ -572,7 +572,7 @@ namespace DBX_to_PST
         /// Shared by the MSG, EML, EMLX and mbox buttons. It clears the location so that a path
         /// picked for another format cannot be reused.
         /// </summary>
-        private void rdMSG_Click_1(object sender, EventArgs e)
+        private void rdMSG_Click(object sender, EventArgs e)
         {
             try
             {
