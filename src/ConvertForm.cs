@@ -150,7 +150,6 @@ namespace DBX_to_PST
                     FOutputLocation = string.Empty;
                     progressBar1.Value = 0;
                     lblTotalMails.Text = string.Empty;
-                    rdNewPST.Checked = true;
                     rdPST.Checked = true;
                 }
             }
