@@ -213,7 +213,7 @@ namespace DBX_to_PST
                                                 // The trimmed subject is cut to 30 characters before
                                                 // invalid characters are removed, so the final name
                                                 // can be shorter.
-                                                OutputFile = ((OutputFile.Trim().Length <= 30)) ? OutputFile.Trim() : OutputFile.Trim().Substring(0, 30);
+                                                OutputFile = (OutputFile.Trim().Length <= 30) ? OutputFile.Trim() : OutputFile.Trim().Substring(0, 30);
                                                 OutputFile = returnValidFileName(OutputFile, (index + 1));
                                             }
                                         }
@@ -367,13 +367,10 @@ namespace DBX_to_PST
                     return;
                 }
 
-                Aspose.Email.Outlook.Pst.FolderInfo rootFolder = null;
-                Aspose.Email.Outlook.Pst.FolderInfo inboxFolder = null;
-
-                rootFolder = personalStorage.RootFolder;
+                Aspose.Email.Outlook.Pst.FolderInfo rootFolder = personalStorage.RootFolder;
                 // An existing folder with the same name is reused, so running the same source
                 // twice into one PST adds the messages twice.
-                inboxFolder = rootFolder.GetSubFolder(Program.GlobalDBXOnlyFileName);
+                Aspose.Email.Outlook.Pst.FolderInfo inboxFolder = rootFolder.GetSubFolder(Program.GlobalDBXOnlyFileName);
                 if (inboxFolder == null)
                 {
                     inboxFolder = rootFolder.AddSubFolder(Program.GlobalDBXOnlyFileName);
